@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using TelvoTra;
 using System.Linq;
 /// <summary>
 /// Controller for one hidden-object level. It starts the scene-asset check when the level opens,

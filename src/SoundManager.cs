@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the menus' sounds, each from its own AudioSource that the scene wires.
+/// </summary>
+public class SoundManager : MonoBehaviour
+{
+    public static SoundManager Instance;
+
+    public AudioSource levelUnlockSound;
+    public AudioSource clickSound;
+
+    void Awake()
+    {
+        Instance = this;
+    }
+
+    public void SoundLevelUnlock()
+    {
+        levelUnlockSound.Play();
+    }
+
+    public void SoundClickPlay()
+    {
+        clickSound.Play();
+    }
+}
