@@ -1,6 +1,5 @@
 // Stand-in for the UI-extension scroll view that snaps to pages (HorizontalScrollSnap). It holds
 // its container and the container positions that show each page; it draws and scrolls nothing.
-using UnityEngine;
 
 namespace UnityEngine.UI.Extensions
 {

@@ -1,6 +1,5 @@
 // Stand-in for Unity's UnityEngine.Object: the base of everything a scene holds. Unity is the host
 // that loads the game's scripts; it can't run here, so this plain stand-in lets the scripts run.
-using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine

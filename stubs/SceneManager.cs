@@ -2,7 +2,6 @@
 // one: its objects are gone (OnDisable runs on the active ones) and their coroutines stop.
 using System.Collections.Generic;
 using System.Linq;
-using UnityEngine;
 
 namespace UnityEngine.SceneManagement
 {
