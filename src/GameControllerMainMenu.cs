@@ -227,7 +227,7 @@ public class GameControllerMainMenu : MonoBehaviour
 
     /// <summary>
     /// Refreshes only the requirement texts. Unlike UnlockNextLevel, it never changes unlock state
-    /// or PlayerPrefs, and for two stars it uses digit replacement rather than the singular text.
+    /// or PlayerPrefs.
     /// </summary>
     public void SetUnlockNextLevelText()
     {
@@ -248,7 +248,7 @@ public class GameControllerMainMenu : MonoBehaviour
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] == 2 && Variables.isLevelUnlocked[i] == 0)
             {
-                unlockNextLevelText[i - 1].text = (LanguageManager.unlockNextLevel).Replace('3', '1');
+                unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevelSingular;
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] >= 3 && Variables.isLevelUnlocked[i] == 0)
             {

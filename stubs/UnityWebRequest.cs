@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Net.Http;
+using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
@@ -47,7 +48,7 @@ namespace UnityEngine.Networking
                         downloadHandler.data = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
                 }
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is HttpRequestException)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is HttpRequestException || e is TaskCanceledException)
             {
                 error = e.Message;
             }

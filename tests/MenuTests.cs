@@ -203,14 +203,14 @@ public class MenuTests
     }
 
     [Fact]
-    public void SetUnlockNextLevelTextSwapsTheDigitWithoutUnlocking()
+    public void SetUnlockNextLevelTextRefreshesTheRequirementWithoutUnlocking()
     {
         GameRun.Start();
         GameControllerMainMenu menu = GameRun.OpenMenu(GameRun.Stars(3));
 
         GeneralSettings.starsWonInLevel[1] = 2;
         menu.SetUnlockNextLevelText();
-        Assert.Equal("1 more stars to unlock the next level", menu.unlockNextLevelText[1].text);
+        Assert.Equal("1 more star to unlock the next level", menu.unlockNextLevelText[1].text);
 
         GeneralSettings.starsWonInLevel[1] = 3;
         menu.SetUnlockNextLevelText();
