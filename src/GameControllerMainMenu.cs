@@ -233,12 +233,7 @@ public class GameControllerMainMenu : MonoBehaviour
     {
         for (int i = 1; i < levels.Length; i++)
         {
-            if (GeneralSettings.starsWonInLevel[i
-
-            
-            
-            
-            - 1] == 0 && Variables.isLevelUnlocked[i] == 0)
+            if (GeneralSettings.starsWonInLevel[i - 1] == 0 && Variables.isLevelUnlocked[i] == 0)
             {
                 unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevel;
             }
