@@ -30,7 +30,7 @@ public class GameControllerLevel6 : GameControllerBaseClass
                 // The coroutine runs on this component, so Unity stops it if this object is
                 // destroyed or deactivated. Each level passes its own number here: 7 in this
                 // level, 8 and 9 in the next two.
-                StartCoroutine(GameObject.FindGameObjectWithTag("AssetsController").GetComponent<AssetsController>().CheckAsset(false, Enums.TypeOfFilesForDownload.SCENE, 7)); ;
+                StartCoroutine(GameObject.FindGameObjectWithTag("AssetsController").GetComponent<AssetsController>().CheckAsset(false, Enums.TypeOfFilesForDownload.SCENE, 7));
             }
         }
     }

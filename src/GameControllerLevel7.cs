@@ -28,7 +28,7 @@ public class GameControllerLevel7 :GameControllerBaseClass
             {
                 // The coroutine lives on this component, so Unity stops it if this object is
                 // destroyed or deactivated. This level passes 8; the level before passes 7.
-                StartCoroutine(GameObject.FindGameObjectWithTag("AssetsController").GetComponent<AssetsController>().CheckAsset(false, Enums.TypeOfFilesForDownload.SCENE, 8)); ;
+                StartCoroutine(GameObject.FindGameObjectWithTag("AssetsController").GetComponent<AssetsController>().CheckAsset(false, Enums.TypeOfFilesForDownload.SCENE, 8));
             }
         }
     }

@@ -30,7 +30,7 @@ public class GameControllerLevel8 :GameControllerBaseClass
                 // The coroutine lives on this component, so Unity stops it if this object is
                 // destroyed or deactivated. This level passes 9, following 7 and 8 in the two
                 // levels before.
-                StartCoroutine(GameObject.FindGameObjectWithTag("AssetsController").GetComponent<AssetsController>().CheckAsset(false, Enums.TypeOfFilesForDownload.SCENE, 9)); ;
+                StartCoroutine(GameObject.FindGameObjectWithTag("AssetsController").GetComponent<AssetsController>().CheckAsset(false, Enums.TypeOfFilesForDownload.SCENE, 9));
             }
         }
     }
