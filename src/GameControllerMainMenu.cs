@@ -167,7 +167,7 @@ public class GameControllerMainMenu : MonoBehaviour
             {
                 // For one star won, the displayed requirement is adjusted by swapping the digit
                 // '3' in the localized text for '2'. This only works if that text contains a '3'.
-                unlockNextLevelText[i - 1].text = (LanguageManager.unlockNextLevel).Replace('3', '2');
+                unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevel.Replace('3', '2');
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] == 2 && Variables.isLevelUnlocked[i] == 0)
             {
@@ -185,7 +185,7 @@ public class GameControllerMainMenu : MonoBehaviour
                 // The 0.55 s delay lets the scroll snap settle on the newly unlocked level before
                 // the unlock animation plays.
                 StartCoroutine(UnlockAnim(i, 0.55f));
-                BannerAndInterstital.Instance.SendFlurryStats((GeneralSettings.currentWorld + 1), (i + 1)); 
+                BannerAndInterstital.Instance.SendFlurryStats(GeneralSettings.currentWorld + 1, i + 1); 
 
             }
             else if (Variables.isLevelUnlocked[i] == 1 && GeneralSettings.currentLevel == i)
@@ -201,7 +201,7 @@ public class GameControllerMainMenu : MonoBehaviour
                 Variables.isLevelImageLoaded = true;
                 StartCoroutine(ShowCharacterMenu(1.0f));
             }
-            else if (Variables.isLevelUnlocked[i] == 1 && (GeneralSettings.currentLevel != i))
+            else if (Variables.isLevelUnlocked[i] == 1 && GeneralSettings.currentLevel != i)
             {
                 starsInfoCards[i - 1].SetActive(true);
                 nextStarInfoCards[i - 1].SetActive(true);
@@ -239,7 +239,7 @@ public class GameControllerMainMenu : MonoBehaviour
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] == 1 && Variables.isLevelUnlocked[i] == 0)
             {
-                unlockNextLevelText[i - 1].text = (LanguageManager.unlockNextLevel).Replace('3', '2');
+                unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevel.Replace('3', '2');
             }
             else if (GeneralSettings.starsWonInLevel[i - 1] == 2 && Variables.isLevelUnlocked[i] == 0)
             {
